@@ -1,0 +1,30 @@
+using System;
+using DataTransfer.DTO;
+
+namespace Domain.Financeiro
+{
+    /// <summary>
+    /// One dated value of a reference rate; each property setter reports a change through lw only
+    /// when the new value differs, so assigning an equal value reports nothing.
+    /// </summary>
+    public class ValorDeTaxaReferencialBO : BasicBO
+    {
+        private int idTaxa;
+        public int IdTaxa { get => idTaxa; set { if (idTaxa == value) return; idTaxa = value; lw(kb.IdTaxa); } }
+        private DateTime dataDeReferencia;
+        public DateTime DataDeReferencia { get => dataDeReferencia; set { if (dataDeReferencia == value) return; dataDeReferencia = value; lw(kb.DataDeReferencia); } }
+        private decimal valor;
+        public decimal Valor { get => valor; set { if (valor == value) return; valor = value; lw(kb.Valor); } }
+
+        /// <summary>
+        /// Copies the transfer record field by field; fields already equal report no change, so
+        /// refreshing from identical data reports nothing.
+        /// </summary>
+        public void Atualiza(ValoresDeTaxaReferencialDTO.ValorDTO valorDTO)
+        {
+            DataDeReferencia = valorDTO.DataDeReferencia;
+            IdTaxa = valorDTO.IdTaxa;
+            Valor = valorDTO.Valor;
+        }
+    }
+}
